@@ -1,0 +1,109 @@
+using System;
+
+[Serializable]
+public class levelLockUnlock : UnityEngine.MonoBehaviour
+{
+	public UnityEngine.GameObject levelObject0;
+
+	public UnityEngine.GameObject levelObject1;
+
+	public string levelLockShow;
+
+	public object levelNow;
+
+	public object currentBG;
+
+	public object leftBG;
+
+	public object rightBG;
+
+	public UnityEngine.GameObject leftBGPrefab;
+
+	public UnityEngine.GameObject rightBGPrefab;
+
+	public UnityEngine.GameObject centerBGPrefab;
+
+	[System.NonSerialized]
+	public static UnityScript.Lang.Array levelLocked = new UnityScript.Lang.Array();
+
+	public object levelShow;
+
+	public object lockShow;
+
+	public int iStart;
+
+	public int iEnd = 30;
+
+	public virtual void Start()
+	{
+		// The second stage covers levels 20 to 59; otherwise levels 0 to 19. levelUnlocked and
+		// starCollected must hold at least iEnd entries.
+		if (!levelDouble.levelDoubleStart)
+		{
+			iStart = 0;
+			iEnd = 20;
+		}
+		else
+		{
+			iStart = 20;
+			iEnd = 60;
+		}
+		for (int i = iStart; i < iEnd; i++)
+		{
+			levelShow = Boo.Lang.Runtime.RuntimeServices.op_Addition("level", i);
+			// Every level object needs children pointstar0 to pointstar2; if one is missing, Find
+			// returns null and the renderer access throws.
+			for (int j = 0; j < 3; j++)
+			{
+				string lhs = Boo.Lang.Runtime.RuntimeServices.op_Addition("pointstar", j);
+				string text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(levelShow, "/"), lhs);
+				levelObject0 = UnityEngine.GameObject.Find(text);
+				levelObject0.renderer.enabled = false;
+			}
+		}
+		UnityEngine.MonoBehaviour.print(mainController.starCollected);
+	}
+
+	public virtual void Update()
+	{
+		// Reset every frame, so any time scale set elsewhere is undone while this screen runs.
+		UnityEngine.Time.timeScale = 1f;
+		for (int i = iStart; i < iEnd; i++)
+		{
+			if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(mainController.levelUnlocked[i], false))
+			{
+				levelShow = Boo.Lang.Runtime.RuntimeServices.op_Addition("level", i);
+				lockShow = Boo.Lang.Runtime.RuntimeServices.op_Addition("lock", i);
+				string name = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(levelShow, "/"), lockShow);
+				levelObject0 = UnityEngine.GameObject.Find(name);
+			}
+			else
+			{
+				levelShow = Boo.Lang.Runtime.RuntimeServices.op_Addition("level", i);
+				lockShow = Boo.Lang.Runtime.RuntimeServices.op_Addition("lock", i);
+				string name = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(levelShow, "/"), lockShow);
+				levelObject0 = UnityEngine.GameObject.Find(name);
+				// Unlocked levels lose their lock child; Destroy takes effect at the end of the
+				// frame.
+				UnityEngine.Object.Destroy(levelObject0);
+			}
+		}
+		for (int i = iStart; i < iEnd; i++)
+		{
+			levelShow = Boo.Lang.Runtime.RuntimeServices.op_Addition("level", i);
+			if (!Boo.Lang.Runtime.RuntimeServices.EqualityOperator(mainController.starCollected[i], 0))
+			{
+				int num = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(mainController.starCollected[i]);
+				// Lights the first n stars, e.g. 2 earned stars show pointstar0 and pointstar1.
+				for (int k = 0; k < num; k++)
+				{
+					string lhs = Boo.Lang.Runtime.RuntimeServices.op_Addition("pointstar", k);
+					string text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(levelShow, "/"), lhs);
+					UnityEngine.MonoBehaviour.print(text);
+					levelObject0 = UnityEngine.GameObject.Find(text);
+					levelObject0.renderer.enabled = true;
+				}
+			}
+		}
+	}
+}

@@ -1,0 +1,40 @@
+[System.Serializable]
+public class musicManager : UnityEngine.MonoBehaviour
+{
+	public UnityEngine.AudioClip NewMusic;
+	[System.NonSerialized]
+	public static UnityEngine.GameObject go;
+	
+	public musicManager()
+	{
+	}
+	
+	public virtual void Awake()
+	{
+        bool flag = true;
+		// Only when sound is on. Needs an active object named BGSound with an AudioSource, as Find
+		// returns null otherwise.
+		if (skip.soundEnabled == flag)
+		{
+			go = UnityEngine.GameObject.Find("BGSound");
+			go.audio.clip = NewMusic;
+			go.audio.playOnAwake = true;
+			go.audio.Play();
+		}
+		
+	}
+	
+	public virtual void Update()
+	{
+        string str = UnityEngine.PlayerPrefs.GetString("music");
+        UnityEngine.MonoBehaviour.print((object)Boo.Lang.Runtime.RuntimeServices.op_Addition("LKJKLJKLJKLJ :", (object)str));
+        if (str == "False")
+        {
+        }
+    }
+	
+	public virtual void Main()
+	{
+	}
+	
+}

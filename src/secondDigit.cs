@@ -1,0 +1,18 @@
+using UnityEngine;
+
+public class secondDigit : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	  
+	  var thirdFloor = GameObject.Find("secondDigit"); 
+      // Mirrors the static rollingScore digit onto the object named "secondDigit" every frame.
+      thirdFloor.GetComponent<TextMesh>().text = "" + rollingScore.secondDigit ;
+      	
+	}
+}

@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class seventhDigit : MonoBehaviour {
+
+	// Update is called once per frame
+	void Update () {
+	    var thirdFloor = GameObject.Find("seventhDigit"); 
+      // Copies rollingScore.seventhDigit into the "seventhDigit" text mesh each frame.
+      thirdFloor.GetComponent<TextMesh>().text = "" + rollingScore.seventhDigit ;
+      
+	}
+}

@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public class sixthDigit : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	  var thirdFloor = GameObject.Find("sixthDigit"); 
+      // Copies rollingScore.sixthDigit into the "sixthDigit" text mesh every frame.
+      thirdFloor.GetComponent<TextMesh>().text = "" + rollingScore.sixthDigit ;
+      	
+	}
+}

@@ -1,0 +1,46 @@
+using UnityEngine;
+ 
+ 
+public class skip : MonoBehaviour {
+public  RaycastHit hit = new RaycastHit();
+   public static
+   bool isSkipEnable;
+   public static
+   bool soundEnabled;
+   public
+   GameObject SkipObject;
+   public 
+	GameObject SkipGlowObject;
+   public
+	AudioClip   SkipSound;
+
+void Update () {
+
+   // While skipping is off the button is hidden and touches are ignored.
+   if(!isSkipEnable){
+   renderer.enabled= false;
+   return;
+   }
+   soundEnabled=true;
+   
+       renderer.enabled= true;
+     
+   foreach (Touch touch in Input.touches)
+   {
+      // Only the first touch is tested, once per touch present that frame.
+      if (Input.touchCount > 0)
+      {
+          if (Input.GetTouch(0).phase == TouchPhase.Began){
+
+              Ray ray = Camera.main.ScreenPointToRay (Input.GetTouch(0).position);
+              // Rays reach 1000 units; only a collider tagged "skip" reacts.
+              if (Physics.Raycast (ray, out hit, 1000)) {
+                 if (hit.collider.tag == "skip") {
+					   hit.collider.renderer.enabled= false;
+					   SkipGlowObject=GameObject.Find("SkipGlow");
+	                   audio.PlayOneShot(SkipSound);
+					   // Returns to the splash scene right after the sound starts.
+					   Application.LoadLevel("splash");
+}}}}}}
+
+}

@@ -1,0 +1,23 @@
+using UnityEngine;
+
+public class soundSetting : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+	  // Both settings are written as "True" on every start, so earlier stored values are
+	  // overwritten.
+	  PlayerPrefs.SetString("music","True");
+	   PlayerPrefs.SetString("sound","True");
+	    var k= PlayerPrefs.GetString("music");
+		var h= PlayerPrefs.GetString("sound");
+		
+		print("Music>>>>>>>>>>>>>>>>>>> : " + k);
+	    
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+}
