@@ -4,7 +4,7 @@ using UnityEngine;
 public class levelfailed : MonoBehaviour
 {
 	public string levelToLoad;
-	public  virtual   void  OnCollision ( GameObject other  )
+	public  virtual   void  OnCollisionEnter ( Collision other  )
 	{
 		// Only contact with an object tagged Ground loads the end-of-level scene. The levelToLoad
 		// field is not read here.

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 [System.Serializable]
-public class ho1 : MonoBehaviour
+public class ho : MonoBehaviour
 {
 	public float speed = 4;
 	public RaycastHit hit;
