@@ -155,12 +155,20 @@ public class rollingScore : MonoBehaviour
 			int nLength = nTotal.Length;
 			print("Length" + nLength);
 
-			// These two reads expect at least four digits in the total.
-			string athree = nTotal.Substring(nLength - 3, 1);
-			this.nthree = int.Parse(athree);
-
-			string afour = nTotal.Substring(nLength - 4, 1);
-			this.nfour = int.Parse(afour);
+			if (nLength > 2) {
+				string athree = nTotal.Substring(nLength - 3, 1);
+				this.nthree = int.Parse(athree);
+			}
+			else {
+				this.nthree = 0;
+			}
+			if (nLength > 3) {
+				string afour = nTotal.Substring(nLength - 4, 1);
+				this.nfour = int.Parse(afour);
+			}
+			else {
+				this.nfour = 0;
+			}
 			if (nLength > 4) {
 				string afive = nTotal.Substring(nLength - 5, 1);
 				this.nfive = int.Parse(afive);

@@ -81,9 +81,10 @@ public class rollingScoreFinal : MonoBehaviour
 			string aTotal = totalNumber.ToString(); // temp storage variable for total number
 
 			int lengthTotal = aTotal.Length;
-			// The hundreds digit is read unconditionally, so tapScore needs at least three digits.
-			athree = aTotal.Substring(lengthTotal - 3, 1);
-			nthree = int.Parse((string) Boo.Lang.Runtime.RuntimeServices.Coerce(athree, typeof(string)));
+			if (lengthTotal > 2) {
+				athree = aTotal.Substring(lengthTotal - 3, 1);
+				nthree = int.Parse((string) Boo.Lang.Runtime.RuntimeServices.Coerce(athree, typeof(string)));
+			}
 			// When the score is shorter, nfour, nfive and nsix keep whatever values they held
 			// before.
 			if (lengthTotal > 3) {

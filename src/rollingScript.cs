@@ -70,10 +70,14 @@ public class rollingScript : MonoBehaviour
 			nthree = int.Parse(athree);
 			string afour = aTotal.Substring(lengthTotal - 4, 1);
 			nfour = int.Parse(afour);
-			string afive = aTotal.Substring(lengthTotal - 5, 1);
-			nfive = int.Parse(afive);
-			string asix = aTotal.Substring(lengthTotal - 6, 1);
-			nsix = int.Parse(asix);
+			if (lengthTotal > 4) {
+				string afive = aTotal.Substring(lengthTotal - 5, 1);
+				nfive = int.Parse(afive);
+			}
+			if (lengthTotal > 5) {
+				string asix = aTotal.Substring(lengthTotal - 6, 1);
+				nsix = int.Parse(asix);
+			}
 			print("Third " + nthree);
 			print("Fourth " + nfour);
 		}
