@@ -38,10 +38,13 @@ public static class Scenes
 		+ "bomb1:BombExplode1 bomb2:BombExplode2 bomb3:BombExplode3 explodePos:explodePos Fan:Fan Fan2:Fan2 Fan22:Fan22 fanBlow:fanBlow "
 		+ "scoreRow:scoreRow slideMoveFailed slideMoveCleared pauseMenu collectStar1:collectStar1 collectStar2:collectStar2 collectStar3:collectStar3 "
 		+ "Pause:Paused+pause PauseGlow refresh:refresh+refresh replayGlow refreshClearFailed:refreshClearFailed refreshGlow "
-		+ "levelrefresh:refresh levelrefreshGlow nextLevel:nextLevel+nextLevel nextGlow previous:back levelClear levelsClearGlow "
+		+ "levelrefresh:refresh levelrefreshGlow nextLevel:nextLevel+nextLevel nextGlow previous:back backGlow levelClear levelsClearGlow "
 		+ "levelpause levelpauseGlow menu menuGlow failedScore piratefail_1 piratefail_2 piratefail_3 piratefail_4 waypoint1 waypoint2 "
-		+ "waypointFirst waypointSecond secondWayPoint:secondWayPoint effect effects preFab target secondDigit+secondDigit thirdDigit+thirdDigit "
-		+ "sixthDigit+sixthDigit seventhDigit+seventhDigit +MoveStar1 +MoveStar2 +MoveStar3 +StarAnim +rollingScore +rollingScoreFinal "
+		+ "waypointFirst waypointSecond secondWayPoint:secondWayPoint effect effects preFab target";
+	static readonly string Social = string.Concat(from panel in new[] { "clear", "fail", "pause" }
+		from button in new[] { "facebook", "mail", "Web" } select $" {panel}{button} {panel}{button}Glow");
+	// After the pirate, whose clear raises the score flags, and before the wheels that show the score.
+	const string LevelTail = " secondDigit+secondDigit thirdDigit+thirdDigit sixthDigit+sixthDigit seventhDigit+seventhDigit +MoveStar1 +MoveStar2 +MoveStar3 +StarAnim +rollingScore +rollingScoreFinal "
 		+ "+rollingScript +wheelRotate +wheelRotate2 +pirateRotate +fanMovement +wayPointArrow1 +wayPointArrow3 +texture +textureAnimation +fadeOut "
 		+ "+scaleTexture +triggerNextLevel +levelfailed";
 
@@ -55,7 +58,7 @@ public static class Scenes
 		place = 0;
 		scripts.Clear();
 		int n = scene.StartsWith("Level") && int.TryParse(scene.Substring(5), out var number) ? number : -1;
-		string layout = n >= 0 ? Camera + Level + LevelOwn(n) : Layout.TryGetValue(scene, out var l) ? l : Camera;
+		string layout = n >= 0 ? Camera + Level + Social + LevelOwn(n) + LevelTail : Layout.TryGetValue(scene, out var l) ? l : Camera;
 		foreach (var word in layout.Split(' ')) Make(word);
 		if (scene.StartsWith("level"))
 			for (int i = 0; i < 60; i++)

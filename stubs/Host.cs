@@ -23,6 +23,7 @@ namespace UnityEngine
 		internal static readonly List<(Object obj, float at)> doomed = new List<(Object, float)>();
 		internal static string pendingLevel;
 		static List<Component> awaiting;
+		static Action beforeUpdate;
 		static int frame;
 		static readonly Dictionary<(Type, string, int), MethodInfo> methods = new Dictionary<(Type, string, int), MethodInfo>();
 
@@ -41,6 +42,9 @@ namespace UnityEngine
 			Time.time += Time.deltaTime;
 			var scripts = Scripts();
 			foreach (var s in scripts.Where(s => !s.started)) { s.started = true; Message(s, "Start"); }
+			var given = beforeUpdate;
+			beforeUpdate = null;
+			given?.Invoke();
 			foreach (var s in scripts) Message(s, "Update");
 			foreach (var c in routines.ToList())
 				if (!c.done && c.owner != null && frame >= c.frame && Time.time >= c.at) Advance(c);
@@ -83,20 +87,24 @@ namespace UnityEngine
 			}
 		}
 
-		// Two objects touch: a collision or, with trigger, a trigger entry on both sides; then a frame.
+		// A frame in which two objects touch, after Start and before Update: a collision or, with
+		// trigger, a trigger entry on both sides.
 		public static void Contact(GameObject a, GameObject b, bool trigger)
 		{
-			foreach (var (self, other) in new[] { (a, b), (b, a) })
-				foreach (var c in self.components.ToList())
-					if (trigger) Message(c, "OnTriggerEnter", other.GetComponent<Collider>());
-					else Message(c, "OnCollisionEnter", new Collision(other));
+			beforeUpdate = () =>
+			{
+				foreach (var (self, other) in new[] { (a, b), (b, a) })
+					foreach (var c in self.components.ToList())
+						if (trigger) Message(c, "OnTriggerEnter", other.GetComponent<Collider>());
+						else Message(c, "OnCollisionEnter", new Collision(other));
+			};
 			Frame();
 		}
 
-		// As the engine's SendMessage: the method on every script of the object; then a frame.
+		// A frame in which the method is called on every script of the object, as SendMessage does.
 		public static void Send(GameObject target, string method)
 		{
-			foreach (var c in target.components.ToList()) Message(c, method);
+			beforeUpdate = () => { foreach (var c in target.components.ToList()) Message(c, method); };
 			Frame();
 		}
 

@@ -20,6 +20,7 @@ public class BootTests : Play
 		Assert.Equal("splash", Scene);
 		Do("wait 1.1");
 		Assert.Equal("menu", Scene);
+		Assert.Contains("[sound] BGSound plays NewMusic", said);
 	}
 
 	[Fact]

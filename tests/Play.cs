@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
@@ -6,7 +7,7 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 // Each test plays the example's scenes through the stand-in, with the commands a player types.
-public abstract class Play
+public abstract class Play : IDisposable
 {
 	protected readonly List<string> said = new List<string>();
 
@@ -17,6 +18,9 @@ public abstract class Play
 		PlayerPrefs.DeleteAll();
 		Time.timeScale = 1;
 	}
+
+	// No script throws on a player's good input.
+	public void Dispose() => Assert.DoesNotContain(said, l => l.StartsWith("Exception"));
 
 	protected void Go(string scene, params string[] prefs)
 	{
