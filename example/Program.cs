@@ -51,8 +51,8 @@ public static class Program
 				case "enter": Host.Contact(O(1), O(2), true); break;
 				case "send": Host.Send(O(1), w[2]); break;
 				case "wait": Host.Wait(F(1)); break;
-				case "show": Console.WriteLine("  " + Show(O(1))); Host.Frame(); break;
-				case "prefs": foreach (var p in Host.Prefs) Console.WriteLine($"  {p.Key} = {p.Value}"); Host.Frame(); break;
+				case "show": var shown = O(1); Host.Frame(); Console.WriteLine("  " + Show(shown)); break;
+				case "prefs": Host.Frame(); foreach (var p in Host.Prefs) Console.WriteLine($"  {p.Key} = {p.Value}"); break;
 				default: throw new ArgumentException("commands: tap NAME, click X Y, drag NAME X Y, hit A B, enter A B, send NAME METHOD, wait SECONDS, show NAME, prefs, quit");
 			}
 		}

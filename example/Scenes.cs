@@ -43,7 +43,8 @@ public static class Scenes
 		+ "waypointFirst waypointSecond secondWayPoint:secondWayPoint effect effects preFab target";
 	static readonly string Social = string.Concat(from panel in new[] { "clear", "fail", "pause" }
 		from button in new[] { "facebook", "mail", "Web" } select $" {panel}{button} {panel}{button}Glow");
-	// After the pirate, whose clear raises the score flags, and before the wheels that show the score.
+	// The level's score script (LevelOwn) comes after the pirate, whose clear raises the score
+	// flags, and before these wheels that show the score.
 	const string LevelTail = " secondDigit+secondDigit thirdDigit+thirdDigit sixthDigit+sixthDigit seventhDigit+seventhDigit +MoveStar1 +MoveStar2 +MoveStar3 +StarAnim +rollingScore +rollingScoreFinal "
 		+ "+rollingScript +wheelRotate +wheelRotate2 +pirateRotate +fanMovement +wayPointArrow1 +wayPointArrow3 +texture +textureAnimation +fadeOut "
 		+ "+scaleTexture +triggerNextLevel +levelfailed";
