@@ -11,7 +11,7 @@ namespace UnityEngine
 	public static class Host
 	{
 		// One frame is this many unscaled seconds.
-		public const float Step = 1f / 30;
+		const float Step = 1f / 30;
 		// Makes the named scene: objects, scripts and their inspector fields.
 		public static Action<string> Builder;
 		// Everything the game prints, its sounds, links and scene loads.
