@@ -80,7 +80,7 @@ namespace UnityEngine
 	public static class PlayerPrefs
 	{
 		static Dictionary<string, object> kept;
-		static string File => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "engine-standin", "prefs.txt");
+		static string File => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData, Environment.SpecialFolderOption.Create), "engine-standin", "prefs.txt");
 
 		internal static Dictionary<string, object> All
 		{
