@@ -71,6 +71,7 @@ public static class Scenes
 		{
 			["levelNum"] = n, ["airBlow"] = 200, ["speed"] = 30, ["speed3"] = 60, ["endPoint"] = new Vector3(0, -100, 0),
 			["waypoint"] = new[] { Part("waypoint1"), Part("waypoint2") }, ["waypoint2"] = new[] { Part("waypoint2") },
+			["subject"] = "My Score", ["body"] = "points",
 		};
 		foreach (var script in scripts) Fill(script, given);
 	}

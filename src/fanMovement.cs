@@ -18,7 +18,7 @@ public class fanMovement : MonoBehaviour {
 		}
 	}
 	void Update () {
-		if(speed >0)
+		if(speed >=0)
 		{
 			if(fanairBlow==true)
 			{
@@ -44,8 +44,8 @@ public class fanMovement : MonoBehaviour {
 						speed = (int)(speed - Time.deltaTime);
 					}	
 				}
-				// Replacing the whole velocity zeroes y and z; once speed reaches 0 it is no
-				// longer set here.
+				// Replacing the whole velocity zeroes y and z; once speed reaches 0 the velocity
+				// is set to zero.
 				rigidbody.velocity = moveFan ;
 			}
 			

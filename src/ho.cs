@@ -63,10 +63,10 @@ public class ho : MonoBehaviour
 		{
 			if (Input.touchCount > 0)
 			{
-	 			// Only the Began phase of the first touch starts a raycast.
-	 			if (Input.GetTouch(0).phase == TouchPhase.Began)
+	 			// Each touch in its Began phase starts a raycast from its own position.
+	 			if (touch.phase == TouchPhase.Began)
 				{	
-					Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
+					Ray ray = Camera.main.ScreenPointToRay(touch.position);
 					
 					if (Physics.Raycast(ray, out hit, 1000))
 					{
@@ -111,7 +111,7 @@ public class ho : MonoBehaviour
 		var tempEffects =  Instantiate (effects, tempPos.transform.position, Quaternion.FromToRotation(Vector3.up,-transform.forward));
 		var effects2 =  Instantiate (preFab, tempPos.transform.position, transform.rotation);
 		
-		Destroy(tempEffects,1.0f);
+		Destroy(((Transform)tempEffects).gameObject,1.0f);
 		Destroy(effects2,1.0f);
 		
 	}

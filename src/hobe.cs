@@ -23,7 +23,7 @@ public class hobe : MonoBehaviour
 					
 					
 				}
-				if (touch.phase == TouchPhase.Moved)
+				if (touch.phase == TouchPhase.Moved && beingMoved != null)
 				{
 					 // The dragged object is placed 9 units in front of the camera, so its depth
 					 // snaps to that plane.

@@ -10,11 +10,10 @@ public class nextLevel : MonoBehaviour{
       
     void Update () {
             foreach (Touch touch in Input.touches){
-                    // Touch 0 is read on each pass of the loop, so a multi-touch frame can act on
-                    // the same touch more than once.
+                    // Each touch is read on its own pass of the loop.
                     if(Input.touchCount > 0){        
-                        if (Input.GetTouch(0).phase == TouchPhase.Began){
-                            var ray = Camera.main.ScreenPointToRay (Input.GetTouch(0).position);
+                        if (touch.phase == TouchPhase.Began){
+                            var ray = Camera.main.ScreenPointToRay (touch.position);
                             if(Physics.Raycast(ray , out hit,1000)){
                             // Only a collider tagged "nextLevel" reacts; the button is hidden and
                             // its glow shown before loading.

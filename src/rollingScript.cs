@@ -106,7 +106,7 @@ public class rollingScript : MonoBehaviour
 
 			if (GUI.Button(new Rect((float) 10, (float) 100, (float) 150, (float) 30), "Email")) {
 				// The mail link is built from the inspector fields plus the current total.
-				Application.OpenURL("mailto:" + this.email + "?subject:" + this.subject + "&body:" + totalNumber + "%20" + this.body);
+				Application.OpenURL("mailto:" + this.email + "?subject=" + Uri.EscapeDataString(this.subject) + "&body=" + totalNumber + "%20" + Uri.EscapeDataString(this.body));
 				Debug.Log("TellFriend");
 			}
 		}
@@ -162,12 +162,12 @@ public class rollingScript : MonoBehaviour
 				}
 				if (rollingScript.fourthDigit > 9) {
 					rollingScript.thirdDigit = 0;
-					rollingScript.fourthDigit++;
+					rollingScript.fourthDigit = 0;
 				}
 				if (rollingScript.fifthDigit > 9) {
 					rollingScript.thirdDigit = 0;
 					rollingScript.fourthDigit = 0;
-					rollingScript.fifthDigit++;
+					rollingScript.fifthDigit = 0;
 				}
 				yield return null;
 				rollingScript.tempTotal += 5;

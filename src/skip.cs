@@ -27,12 +27,12 @@ void Update () {
      
    foreach (Touch touch in Input.touches)
    {
-      // Only the first touch is tested, once per touch present that frame.
+      // Each touch present that frame is tested once.
       if (Input.touchCount > 0)
       {
-          if (Input.GetTouch(0).phase == TouchPhase.Began){
+          if (touch.phase == TouchPhase.Began){
 
-              Ray ray = Camera.main.ScreenPointToRay (Input.GetTouch(0).position);
+              Ray ray = Camera.main.ScreenPointToRay (touch.position);
               // Rays reach 1000 units; only a collider tagged "skip" reacts.
               if (Physics.Raycast (ray, out hit, 1000)) {
                  if (hit.collider.tag == "skip") {

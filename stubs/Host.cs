@@ -68,8 +68,8 @@ namespace UnityEngine
 			do Frame(); while ((seconds -= Step) > 1e-4f);
 		}
 
-		// A tap is a touch and a mouse press at once, as on a phone.
-		public static void Tap(Vector2 at) { Input.Set(at, true, TouchPhase.Began); Frame(); }
+		// A tap is a touch and a mouse press at once, as on a phone; more fingers may touch with it.
+		public static void Tap(Vector2 at, params Vector2[] more) { Input.Set(at, true, TouchPhase.Began, more); Frame(); }
 
 		// A mouse press alone, for buttons drawn with GUI.
 		public static void Click(Vector2 at) { Input.Set(at, true, null); Frame(); }
@@ -161,7 +161,6 @@ namespace UnityEngine
 		static void Kill(Object obj)
 		{
 			if (obj.destroyed) return;
-			if (obj is Transform t) obj = t.gameObject;
 			obj.destroyed = true;
 			if (obj is GameObject g)
 			{

@@ -37,10 +37,12 @@ namespace UnityEngine
 			return original is GameObject ? copy : copy.GetComponent(original.GetType());
 		}
 
-		// Deferred to the end of the frame, or t seconds of scaled time later; null is ignored.
+		// Deferred to the end of the frame, or t seconds of scaled time later; null is ignored and a
+		// transform is refused, as in the engine.
 		public static void Destroy(Object obj, float t = 0)
 		{
-			if (obj != null) Host.doomed.Add((obj, Time.time + t));
+			if (obj is Transform) Debug.Log("Can't destroy Transform component of '" + obj.name + "'");
+			else if (obj != null) Host.doomed.Add((obj, Time.time + t));
 		}
 	}
 

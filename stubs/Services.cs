@@ -39,11 +39,12 @@ namespace UnityEngine
 		public static Touch GetTouch(int index) => current[index];
 		public static bool GetMouseButtonDown(int button) => button == 0 && pressed;
 
-		internal static void Set(Vector3 at, bool press, TouchPhase? phase)
+		// The first finger is at the mouse position; more fingers are in the same phase.
+		internal static void Set(Vector3 at, bool press, TouchPhase? phase, params Vector2[] more)
 		{
 			mousePosition = at;
 			pressed = press;
-			current = phase == null ? new Touch[0] : new[] { new Touch { phase = phase.Value, position = new Vector2(at.x, at.y) } };
+			current = phase == null ? new Touch[0] : new[] { new Vector2(at.x, at.y) }.Concat(more).Select(p => new Touch { phase = phase.Value, position = p }).ToArray();
 		}
 	}
 

@@ -117,6 +117,8 @@ public class JobTests : Play
 		Assert.True(mainController.bomb1);
 		Assert.NotNull(O("bomb1"));
 		Assert.Equal(1000, mainController.tapScore);
+		Host.Tap(new Vector2(X("plank2"), O("plank2").transform.position.y), new Vector2(-100, -100));
+		Assert.Equal(1500, mainController.tapScore);
 		Do("send Camera explode");
 		Assert.Equal(O("explodePos").transform.position.y, O("effects(Clone)").transform.position.y);
 		Assert.NotNull(O("preFab(Clone)"));
@@ -235,6 +237,8 @@ public class JobTests : Play
 		float push = O("fanMovement").rigidbody.velocity.x;
 		Do("wait 0.3");
 		Assert.True(push > 0 && O("fanMovement").rigidbody.velocity.x < push);
+		Do("wait 1");
+		Assert.Equal(0, O("fanMovement").rigidbody.velocity.x);
 		float far = Distance("wayPointArrow1", "waypoint2");
 		Do("hit wayPointArrow1 Fan2", "wait 0.5");
 		Assert.True(Distance("wayPointArrow1", "waypoint2") < far);

@@ -152,12 +152,17 @@ public class RuleTests : Play
 		Go("Level1");
 		var wheels = O("rollingScript").GetComponent<rollingScript>();
 		Assert.Equal((5, 1), (wheels.nthree, wheels.nfour));
-		Do("click 20 80", "wait 4");
+		Do("click 20 80", "wait 1");
+		Assert.InRange(rollingScript.fourthDigit, 0, 9);
+		Do("wait 3");
 		Assert.Equal(2000, rollingScript.totalNumber);
 		Assert.Equal((0, 2), (rollingScript.thirdDigit, rollingScript.fourthDigit));
 		Do("click 20 20", "click 20 110");
 		Assert.Contains("[link] http://www.facebook.com/examplegamepage", said);
-		Assert.Contains(said, l => l.StartsWith("[link] mailto:") && l.Contains("2000"));
+		Assert.Contains("[link] mailto:?subject=My%20Score&body=2000%20points", said);
+		rollingScript.totalNumber = 9500;
+		Do("click 20 80", "wait 1");
+		Assert.InRange(rollingScript.fifthDigit, 0, 9);
 	}
 
 	[Fact]
