@@ -524,7 +524,7 @@ public class menuScript : MonoBehaviour {
 					{
 						// The swapped texture is only seen for the rest of this frame, since the
 						// scene load follows.
-						hit.collider.renderer.material.mainTexture = texture as Texture;
+						hit.collider.renderer.material.mainTexture = texture;
 						Application.LoadLevel("Level1");
 					}
 					else
@@ -540,65 +540,65 @@ public class menuScript : MonoBehaviour {
 				// loads either way. Level13 reads levelUnlocked[12].
 				if(hit.collider.tag =="Level2"){
 					playSound((string)sndPlay,System.Convert.ToBoolean(mainController.levelUnlocked[1]));
-					hit.collider.renderer.material.mainTexture = texture as Texture;
+					hit.collider.renderer.material.mainTexture = texture;
 					audio.PlayOneShot(unLockSound);
 					Application.LoadLevel("Level2");
 				}
 				if(hit.collider.tag =="Level3"){
 					playSound((string)sndPlay,System.Convert.ToBoolean(mainController.levelUnlocked[2]));
-					hit.collider.renderer.material.mainTexture = texture as Texture;
+					hit.collider.renderer.material.mainTexture = texture;
 					Application.LoadLevel("Level3");
 				}
 				if(hit.collider.tag =="Level4"){
 					playSound((string)sndPlay,System.Convert.ToBoolean(mainController.levelUnlocked[3]));
-					hit.collider.renderer.material.mainTexture = texture as Texture;
+					hit.collider.renderer.material.mainTexture = texture;
 					Application.LoadLevel("Level4");
 				}
 				if(hit.collider.tag =="Level5"){
 					playSound((string)sndPlay,System.Convert.ToBoolean(mainController.levelUnlocked[4]));
-					hit.collider.renderer.material.mainTexture = texture as Texture;
+					hit.collider.renderer.material.mainTexture = texture;
 					Application.LoadLevel("Level5");
 				}
 				if(hit.collider.tag =="Level6"){
 					playSound((string)sndPlay,System.Convert.ToBoolean(mainController.levelUnlocked[5]));
-					hit.collider.renderer.material.mainTexture = texture as Texture;
+					hit.collider.renderer.material.mainTexture = texture;
 					Application.LoadLevel("Level6");
 				}
 				if(hit.collider.tag =="Level7"){
 					playSound((string)sndPlay,System.Convert.ToBoolean(mainController.levelUnlocked[6]));
-					hit.collider.renderer.material.mainTexture = texture as Texture;
+					hit.collider.renderer.material.mainTexture = texture;
 					Application.LoadLevel("Level7");
 				}
 				if(hit.collider.tag =="Level8"){
 					playSound((string)sndPlay,System.Convert.ToBoolean(mainController.levelUnlocked[7]));
-					hit.collider.renderer.material.mainTexture = texture as Texture;
+					hit.collider.renderer.material.mainTexture = texture;
 					Application.LoadLevel("Level8");
 				}
 				if(hit.collider.tag =="Level9"){
 					playSound((string)sndPlay,System.Convert.ToBoolean(mainController.levelUnlocked[8]));
-					hit.collider.renderer.material.mainTexture = texture as Texture;
+					hit.collider.renderer.material.mainTexture = texture;
 					Application.LoadLevel("Level9");
 				}
 				if(hit.collider.tag =="Level10"){
 					playSound((string)sndPlay,System.Convert.ToBoolean(mainController.levelUnlocked[9]));
-					hit.collider.renderer.material.mainTexture = texture as Texture;
+					hit.collider.renderer.material.mainTexture = texture;
 					Application.LoadLevel("Level10");
 				}
 				if(hit.collider.tag =="Level11"){
 					playSound((string)sndPlay,System.Convert.ToBoolean(mainController.levelUnlocked[10]));
-					hit.collider.renderer.material.mainTexture = texture as Texture;
+					hit.collider.renderer.material.mainTexture = texture;
 					Application.LoadLevel("Level11");
 				}
 				if(hit.collider.tag =="Level12"){
 					playSound((string)sndPlay,System.Convert.ToBoolean(mainController.levelUnlocked[11]));
-					hit.collider.renderer.material.mainTexture = texture as Texture;
+					hit.collider.renderer.material.mainTexture = texture;
 					Application.LoadLevel("Level12");
 				}
 				if(hit.collider.tag =="Level13"){
 					// Logs levelNumber, which is not changed in this block.
 					playSound((string)sndPlay,System.Convert.ToBoolean(mainController.levelUnlocked[12]));
 					print("Level number :"+mainController.levelNumber);
-					hit.collider.renderer.material.mainTexture = texture as Texture;
+					hit.collider.renderer.material.mainTexture = texture;
 					Application.LoadLevel("Level13");
 				}
 				// The close button acts only while popupFlag is set. The glow shows at once, and

@@ -27,7 +27,7 @@ public class musicManager : UnityEngine.MonoBehaviour
 	public virtual void Update()
 	{
         string str = UnityEngine.PlayerPrefs.GetString("music");
-        UnityEngine.MonoBehaviour.print((object)Boo.Lang.Runtime.RuntimeServices.op_Addition("LKJKLJKLJKLJ :", (object)str));
+        UnityEngine.MonoBehaviour.print(Boo.Lang.Runtime.RuntimeServices.op_Addition("LKJKLJKLJKLJ :", str));
         if (str == "False")
         {
         }

@@ -15,7 +15,7 @@ public class pause : UnityEngine.MonoBehaviour
 	{
 		// Static flags outlive scene loads, so each level starts unpaused at normal speed.
 		mainController.isPausePressed = false;
-		UnityEngine.Time.timeScale = (float)1;
+		UnityEngine.Time.timeScale = 1;
 	}
 	
 	public virtual void Update()
@@ -23,35 +23,35 @@ public class pause : UnityEngine.MonoBehaviour
         // Once the level ends the button is hidden and taps are ignored.
         if (mainController.isLevelClear || mainController.isLevelFailed)
 		{
-        ((UnityEngine.Component)this).renderer.enabled = false;
+        renderer.enabled = false;
 		}
 		else
 		{
 			// While not paused, time scale is forced back to 1 every frame, overriding any other
 			// change.
 			if (!mainController.isPausePressed)
-				UnityEngine.Time.timeScale = (float)1;
-			if (UnityEngine.Input.GetMouseButtonDown((int)0))
+				UnityEngine.Time.timeScale = 1;
+			if (UnityEngine.Input.GetMouseButtonDown(0))
 			{
 				UnityEngine.RaycastHit raycastHit;
 				raycastHit = new UnityEngine.RaycastHit();
 				UnityEngine.Ray ray = UnityEngine.Camera.main.ScreenPointToRay(UnityEngine.Input.mousePosition);
 				if (UnityEngine.Physics.Raycast(ray, out raycastHit))
 				{
-					UnityEngine.MonoBehaviour.print((object)Boo.Lang.Runtime.RuntimeServices.op_Addition("pause Main Controller : ", (object)mainController.isPausePressed));
-					if (((UnityEngine.Component)raycastHit.collider).tag == "Paused" && !mainController.isPausePressed)
+					UnityEngine.MonoBehaviour.print(Boo.Lang.Runtime.RuntimeServices.op_Addition("pause Main Controller : ", mainController.isPausePressed));
+					if (raycastHit.collider.tag == "Paused" && !mainController.isPausePressed)
 					{
-						((UnityEngine.Component)raycastHit.collider).renderer.enabled = false;
+						raycastHit.collider.renderer.enabled = false;
 						PauseGlowObject = UnityEngine.GameObject.Find("PauseGlow");
 						PauseGlowObject.renderer.enabled = (true);
 						PlaySound();
-						UnityEngine.MonoBehaviour.print((object)Boo.Lang.Runtime.RuntimeServices.op_Addition("pause Main Controller : ", (object)mainController.isPausePressed));
+						UnityEngine.MonoBehaviour.print(Boo.Lang.Runtime.RuntimeServices.op_Addition("pause Main Controller : ", mainController.isPausePressed));
 						paused = true;
 						mainController.isPause = true;
 						// Setting this stops the reset above from undoing the freeze.
 						mainController.isPausePressed = true;
-						UnityEngine.Time.timeScale = (float)0;
-						UnityEngine.MonoBehaviour.print((object)"Game Paused");
+						UnityEngine.Time.timeScale = 0;
+						UnityEngine.MonoBehaviour.print("Game Paused");
 					}
 				}
 			}
@@ -61,7 +61,7 @@ public class pause : UnityEngine.MonoBehaviour
 	
 	public virtual System.Collections.IEnumerator doWait()
 	{
-		yield return new UnityEngine.WaitForSeconds((float)1);
+		yield return new UnityEngine.WaitForSeconds(1);
 	}
 	
 	public virtual void PlaySound()
@@ -70,15 +70,15 @@ public class pause : UnityEngine.MonoBehaviour
         this.sndPlay = UnityEngine.PlayerPrefs.GetString("sound");
 		// Plays only when the stored "sound" string is "True"; a missing key stays silent. If a
 		// clip is already playing, it is paused instead.
-		if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(sndPlay, (object)"True") && !((UnityEngine.Component)this).audio.isPlaying)
+		if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(sndPlay, "True") && !audio.isPlaying)
 		{
-			((UnityEngine.Component)this).audio.clip = PauseSound;
-			((UnityEngine.Component)this).audio.Play();
+			audio.clip = PauseSound;
+			audio.Play();
 		}
-		else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(sndPlay, (object)"True") && ((UnityEngine.Component)this).audio.isPlaying == flag)
+		else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(sndPlay, "True") && audio.isPlaying == flag)
 		{
-			((UnityEngine.Component)this).audio.clip = PauseSound;
-			((UnityEngine.Component)this).audio.Pause();
+			audio.clip = PauseSound;
+			audio.Pause();
 		}
 	}
 	

@@ -83,22 +83,22 @@ public class rollingScoreFinal : MonoBehaviour
 			int lengthTotal = aTotal.Length;
 			if (lengthTotal > 2) {
 				athree = aTotal.Substring(lengthTotal - 3, 1);
-				nthree = int.Parse((string) Boo.Lang.Runtime.RuntimeServices.Coerce(athree, typeof(string)));
+				nthree = int.Parse((string) athree);
 			}
 			// When the score is shorter, nfour, nfive and nsix keep whatever values they held
 			// before.
 			if (lengthTotal > 3) {
 				afour = aTotal.Substring(lengthTotal - 4, 1);
-				nfour = int.Parse((string) Boo.Lang.Runtime.RuntimeServices.Coerce(afour, typeof(string)));
+				nfour = int.Parse((string) afour);
 			}
 			print("three ....................:" + nthree);
 			if (lengthTotal > 4) {
 				afive = aTotal.Substring(lengthTotal - 5, 1);
-				nfive = int.Parse((string) Boo.Lang.Runtime.RuntimeServices.Coerce(afive, typeof(string)));
+				nfive = int.Parse((string) afive);
 			}
 			if (lengthTotal > 5) {
 				aSix = aTotal.Substring(lengthTotal - 6, 1);
-				nsix = int.Parse((string) Boo.Lang.Runtime.RuntimeServices.Coerce(aSix, typeof(string)));
+				nsix = int.Parse((string) aSix);
 			}
 			thirdDigit = nthree;
 			fourthDigit = nfour;

@@ -91,7 +91,7 @@ public class rollingScript : MonoBehaviour
 
 			//FaceBook & Tell A Friend Buttons
 
-			if (GUI.Button(new Rect((float) 10, (float) 70, (float) 50, (float) 30), "Click")) {
+			if (GUI.Button(new Rect(10, 70, 50, 30), "Click")) {
 				// Click remembers the old total, adds 500, and rolls from the old value up to the
 				// new one.
 				tempTotal = totalNumber;
@@ -100,11 +100,11 @@ public class rollingScript : MonoBehaviour
 				StartCoroutine(scoreUpdate());
 			}
 
-			if (GUI.Button(new Rect((float) 10, (float) 10, (float) 150, (float) 30), "FaceBook")) {
+			if (GUI.Button(new Rect(10, 10, 150, 30), "FaceBook")) {
 				Application.OpenURL("http://www.facebook.com/examplegamepage");
 			}
 
-			if (GUI.Button(new Rect((float) 10, (float) 100, (float) 150, (float) 30), "Email")) {
+			if (GUI.Button(new Rect(10, 100, 150, 30), "Email")) {
 				// The mail link is built from the inspector fields plus the current total.
 				Application.OpenURL("mailto:" + this.email + "?subject=" + Uri.EscapeDataString(this.subject) + "&body=" + totalNumber + "%20" + Uri.EscapeDataString(this.body));
 				Debug.Log("TellFriend");

@@ -98,7 +98,7 @@ public class scoreScript : MonoBehaviour
 					print("Previoous Score : " + defaultScore + " Last Level Score : " + mainController.tapScore);
 					mainController.scoreArray[prevLevelCount] = mainController.totalScore;
 					currentLevel = "scoreLevel" + prevLevelCount;
-					PlayerPrefs.SetInt((string) Boo.Lang.Runtime.RuntimeServices.Coerce(currentLevel, typeof(string)), mainController.totalScore);
+					PlayerPrefs.SetInt((string) currentLevel, mainController.totalScore);
 				}
 				else {
 					defaultScore = PlayerPrefs.GetInt("scoreLevel0");
@@ -106,7 +106,7 @@ public class scoreScript : MonoBehaviour
 					mainController.showScore = false;
 					mainController.scoreArray[0] = mainController.totalScore;
 					currentLevel = "scoreLevel0";
-					PlayerPrefs.SetInt((string) Boo.Lang.Runtime.RuntimeServices.Coerce(currentLevel, typeof(string)), mainController.totalScore);
+					PlayerPrefs.SetInt((string) currentLevel, mainController.totalScore);
 				}
 				this.prevLevelScore = PlayerPrefs.GetInt("mode1Score");
 				// The running total swaps this level's stored score for the new one. For example,
