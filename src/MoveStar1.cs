@@ -18,15 +18,12 @@ public class MoveStar1 : MonoBehaviour {
 	/// </summary>
 	void OnTriggerEnter(Collider collision)
 	{
-		string soundOn = PlayerPrefs.GetString("sound");
-		
 			 if (collision.gameObject.tag == "scoreRow")
 				 {
 					scoreAdd = true ;
 					print ("FireWorks");
 					mainController.starScoreShow = true;
-					Vector3 currentPosition = collision.gameObject.transform.position;
-					Transform o = (Transform)Instantiate(effect, this.transform.position, this.transform.rotation);
+					Instantiate(effect, this.transform.position, this.transform.rotation);
 					Destroy(this.gameObject);
 				 }
 	
@@ -40,8 +37,7 @@ public class MoveStar1 : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		bool trueValue = true;
-		if(mainController.starScoreShow == trueValue && mainController.starOne == trueValue)
+		if(mainController.starScoreShow && mainController.starOne)
 		{
 			gameObject.renderer.enabled = false;
 			// The fraction is clamped to 0..1: with duration 1 and 0.4 s since Start, the star

@@ -28,8 +28,7 @@ public class MoveStar2 : MonoBehaviour
 					scoreAdd = true ;
 					print ("FireWorks");
 					mainController.starScoreShow = true;
-					Vector3 currentPosition = collision.gameObject.transform.position;
-					Transform o = (Transform)Instantiate(effect, this.transform.position, this.transform.rotation);
+					Instantiate(effect, this.transform.position, this.transform.rotation);
 					Destroy(this.gameObject);
 				 }
 	
@@ -45,8 +44,7 @@ public class MoveStar2 : MonoBehaviour
 	// Update is called once per frame
 	void Update () 
 {
-		bool trueValue = true;
-		if(mainController.starScoreShow == trueValue && mainController.starTwo == trueValue)
+		if(mainController.starScoreShow && mainController.starTwo)
 		{	
 			
 			gameObject.renderer.enabled = false;	

@@ -20,15 +20,12 @@ public class MoveStar3 : MonoBehaviour {
 	void OnTriggerEnter(Collider collision)
 	{
 		
-			string soundOn = PlayerPrefs.GetString("sound");
-			
 			 if (collision.gameObject.tag == "scoreRow")
 				 {
 					scoreAdd = true ;
 					print ("FireWorks");
 					mainController.starScoreShow = true;
-					Vector3 currentPosition = collision.gameObject.transform.position;
-					Transform o = (Transform)Instantiate(effect, this.transform.position, this.transform.rotation);
+					Instantiate(effect, this.transform.position, this.transform.rotation);
 					Destroy(this.gameObject);
 				 }
 	
@@ -44,8 +41,7 @@ public class MoveStar3 : MonoBehaviour {
 	// Update is called once per frame
 	void Update () 
 	{
-		bool trueValue = true;
-		if(mainController.starScoreShow == trueValue && mainController.starThree == trueValue)
+		if(mainController.starScoreShow && mainController.starThree)
 		{	
 			gameObject.renderer.enabled = false;	
 			// With duration 1 and 1.5 s elapsed, the fraction clamps to 1, placing the star

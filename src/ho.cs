@@ -28,7 +28,6 @@ public class ho : MonoBehaviour
 	// Update is called once per frame
 	public  virtual   void  Update ()
 	{
-		var uu = true;
 		mscPlay = PlayerPrefs.GetString("music");
 		
 		// The music setting is re-read from PlayerPrefs every frame. Only the exact string "True"
@@ -45,7 +44,7 @@ public class ho : MonoBehaviour
 				 audio.loop = true;
 			}
 		}else if(mscPlay == "True"&&!soundPlay) {
-			if(audio.isPlaying == uu){
+			if(audio.isPlaying){
 				 
 				 mainController.isLevelMusic = true;
 				 audio.clip = levelSound;
@@ -74,7 +73,7 @@ public class ho : MonoBehaviour
 						{
 						
 							var position = hit.collider.gameObject.transform.position;
-							 var tempEffect = Instantiate(effect, position, Quaternion.identity);
+							Instantiate(effect, position, Quaternion.identity);
 							if(soundPlays == "True")audio.PlayOneShot(plankSound);
 							// A bomb tap only raises its flag in mainController and leaves the
 							// object in place. Boxes and planks add 500 to both scores and are

@@ -169,12 +169,7 @@ public class mainController : UnityEngine.MonoBehaviour
 		for (int i = 0; i < 60; i++)
 		{
 			levelNow = Boo.Lang.Runtime.RuntimeServices.op_Addition("Level", i);
-			object boxedValue = levelNow;
-			if (!(boxedValue is System.String))
-			{
-				boxedValue = Boo.Lang.Runtime.RuntimeServices.Coerce(boxedValue, typeof(System.String));
-			}
-			string @string = UnityEngine.PlayerPrefs.GetString((System.String)boxedValue);
+			string @string = UnityEngine.PlayerPrefs.GetString((string)levelNow);
 			// Unlock flags compare against lowercase "true", unlike the capitalised music and
 			// sound values.
 			if (@string == "true")
@@ -219,7 +214,6 @@ public class mainController : UnityEngine.MonoBehaviour
 		SoundOn = UnityEngine.GameObject.Find("SoundYes");
 		MusicOn = UnityEngine.GameObject.Find("MusicYes");
 		// Same value Awake read; anything other than "True" shows the off indicator.
-		object mscPlay = mainController.mscPlay;
 		if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(mscPlay, "True"))
 		{
 			MusicOff.renderer.enabled = false;
@@ -245,7 +239,6 @@ public class mainController : UnityEngine.MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		string @string = UnityEngine.PlayerPrefs.GetString("music");
 		UnityEngine.GameObject gameObject = UnityEngine.GameObject.Find("BGSound");
 		// Runs every frame, so "False" keeps the background music paused for as long as it is
@@ -262,7 +255,7 @@ public class mainController : UnityEngine.MonoBehaviour
 		}
 		// BGMusicPlay is a one-shot request set elsewhere; clearing it keeps Play from restarting
 		// the track every frame.
-		if (@string == "True" && BGMusicPlay == flag)
+		if (@string == "True" && BGMusicPlay)
 		{
 			BGMusicPlay = false;
 			gameObject.audio.playOnAwake = true;

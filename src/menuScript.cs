@@ -697,10 +697,9 @@ public class menuScript : MonoBehaviour {
 	/// </summary>
 	public virtual void playSound(string isSound, bool lockLevel)
 	{
-		bool b = true;
 		if(isSound == "True")
 		{
-			if(lockLevel == b)
+			if(lockLevel)
 				audio.PlayOneShot(unLockSound);
 			else
 				audio.PlayOneShot(lockSound);
@@ -808,14 +807,13 @@ public class menuScript : MonoBehaviour {
 		levelLockedCloseGlow.renderer.enabled = false;
 	}
 	public virtual void BackSound(){
-		bool b = true;
 		sndPlay = PlayerPrefs.GetString("sound");
 		if((string)sndPlay == "True" && !audio.isPlaying)
 		{
 			audio.clip = unLockSound;
 			audio.Play();
 		}
-		else if((string)sndPlay == "True" && audio.isPlaying == b)
+		else if((string)sndPlay == "True" && audio.isPlaying)
 		{
 			audio.clip = unLockSound;
 			audio.Pause();

@@ -11,10 +11,9 @@ public class musicManager : UnityEngine.MonoBehaviour
 	
 	public virtual void Awake()
 	{
-        bool flag = true;
 		// Only when sound is on. Needs an active object named BGSound with an AudioSource, as Find
 		// returns null otherwise.
-		if (skip.soundEnabled == flag)
+		if (skip.soundEnabled)
 		{
 			go = UnityEngine.GameObject.Find("BGSound");
 			go.audio.clip = NewMusic;

@@ -37,7 +37,6 @@ public class nextLevel : MonoBehaviour{
     
     
     void PlaySound(){
-        var paused = true;
            
  sndPlay = PlayerPrefs.GetString("sound");
  // Sound is gated by the "sound" pref holding the exact string "True".
@@ -45,7 +44,7 @@ public class nextLevel : MonoBehaviour{
             audio.clip = NextSound;
             audio.Play();
  }
- else if(object.Equals(sndPlay, "True") && audio.isPlaying == paused){
+ else if(object.Equals(sndPlay, "True") && audio.isPlaying){
             audio.clip = NextSound;
              audio.Pause();
  }

@@ -66,7 +66,6 @@ public class pause : UnityEngine.MonoBehaviour
 	
 	public virtual void PlaySound()
 	{
-        bool flag = true;
         this.sndPlay = UnityEngine.PlayerPrefs.GetString("sound");
 		// Plays only when the stored "sound" string is "True"; a missing key stays silent. If a
 		// clip is already playing, it is paused instead.
@@ -75,7 +74,7 @@ public class pause : UnityEngine.MonoBehaviour
 			audio.clip = PauseSound;
 			audio.Play();
 		}
-		else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(sndPlay, "True") && audio.isPlaying == flag)
+		else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(sndPlay, "True") && audio.isPlaying)
 		{
 			audio.clip = PauseSound;
 			audio.Pause();

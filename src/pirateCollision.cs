@@ -147,7 +147,7 @@ public class pirateCollision : MonoBehaviour {
             PlayerPrefs.SetString("Level"+mainController.levelNumber,"true");
         
        var hitPosition = collision.gameObject.transform.position;
-       var explode = Instantiate(effect, hitPosition, Quaternion.identity);
+       Instantiate(effect, hitPosition, Quaternion.identity);
        Destroy(collision.gameObject);
                
        

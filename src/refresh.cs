@@ -42,9 +42,7 @@ public class refresh : MonoBehaviour
 		{
 			var hit = default(RaycastHit);
 			var ray = Camera.main.ScreenPointToRay(Input.mousePosition);
-			bool tempVar = Physics.Raycast(ray, out hit);
-
-			if (tempVar)
+			if (Physics.Raycast(ray, out hit))
 			{
 				// After a clear or fail, a hit on the in-game "refresh" icon shows it again and
 				// returns without reloading; only the end-screen button restarts the level.
@@ -101,7 +99,6 @@ public class refresh : MonoBehaviour
 	// Sound FX for the levelfailed refresh icon
 	public void PlaySound() {
 
-		bool sndIsPlaying = true;  
 		sndPlay		  = PlayerPrefs.GetString("sound");
 		// Sound plays only when the "sound" pref is exactly "True"; a second call while the clip
 		// is playing pauses it instead.
@@ -111,7 +108,7 @@ public class refresh : MonoBehaviour
 			this.audio.Play();
 			this.audio.loop  = true;
 		}
-		else if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(sndPlay, "True") && this.audio.isPlaying == sndIsPlaying){
+		else if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(sndPlay, "True") && this.audio.isPlaying){
 			this.audio.clip	= RefreshSound;
 			this.audio.Pause();	
 		}

@@ -76,11 +76,10 @@ public class rollingScore : MonoBehaviour
 
 		public void Update()
 		{
-			bool starIsCollected = true;
 			totalTapScore = mainController.totalScore;
 			// The coroutine's first step runs synchronously inside StartCoroutine, so its
 			// starScoreShow check still sees true before the flag is cleared below.
-			if (mainController.starScoreShow == starIsCollected) { //show the score
+			if (mainController.starScoreShow) { //show the score
 				StartCoroutine(scoreUpdate()); //when a star has been collected show rolling score
 				mainController.starScoreShow = false; //turn that trigger off
 			}
@@ -145,8 +144,6 @@ public class rollingScore : MonoBehaviour
 			if (!mainController.starScoreShow) {
 				yield break;
 			}
-			int starScore = mainController.starCount * 500;
-
 			this.totalNumber = this.totalTapScore;
 				
 			

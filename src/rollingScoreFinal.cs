@@ -116,8 +116,6 @@ public class rollingScoreFinal : MonoBehaviour
 			// delay.
 			tempTotal = totalNumber + mainController.starCount * 500;
 				
-			string aTotal = (tempTotal + totalNumber).ToString(); //rolling score variable
-			int lengthTotal = aTotal.Length;
 			string nTotal = totalNumber.ToString(); // temp storage variable for total number
 			int nLength = nTotal.Length;
 			print("Length" + nLength);

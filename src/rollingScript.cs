@@ -114,8 +114,6 @@ public class rollingScript : MonoBehaviour
 		public IEnumerator scoreUpdate()
 		{
 			
-			string aTotal = (tempTotal + totalNumber).ToString();
-			int lengthTotal = aTotal.Length;
 			string nTotal = totalNumber.ToString();
 			int nLength = nTotal.Length;
 			print("Length" + nLength);

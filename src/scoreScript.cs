@@ -58,9 +58,8 @@ public class scoreScript : MonoBehaviour
 			}
 			
 			GameObject myStarObject2 = GameObject.Find("StagePhaseOne");
-			string stage1TotalStar2 = stage1TotalStar.ToString();
 	        TextMesh tempTextLevelProps2 = (TextMesh) myStarObject2.GetComponent(typeof(TextMesh));
-			tempTextLevelProps2.text = stage1TotalStar2 + "/36";
+			tempTextLevelProps2.text = stage1TotalStar + "/36";
 	        
 	        
 	        // total score
@@ -126,10 +125,9 @@ public class scoreScript : MonoBehaviour
 				// The failed screen shows the saved running total, which excludes the failed
 				// attempt.
 				prevLevelScore = PlayerPrefs.GetInt("mode1Score"); // score before the level failed
-				int displayPrevLevelScore = prevLevelScore;
 				GameObject myFailedScoreObject = GameObject.Find("failedScore");
 				TextMesh tempText = (TextMesh) myFailedScoreObject.GetComponent(typeof(TextMesh));
-				tempText.text = displayPrevLevelScore.ToString();
+				tempText.text = prevLevelScore.ToString();
 				mainController.showLevelFailedScore = false;
 			}
 		}

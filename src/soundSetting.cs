@@ -9,7 +9,6 @@ public class soundSetting : MonoBehaviour {
 	  PlayerPrefs.SetString("music","True");
 	   PlayerPrefs.SetString("sound","True");
 	    var k= PlayerPrefs.GetString("music");
-		var h= PlayerPrefs.GetString("sound");
 		
 		print("Music>>>>>>>>>>>>>>>>>>> : " + k);
 	    

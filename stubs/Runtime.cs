@@ -29,9 +29,6 @@ namespace Boo.Lang.Runtime
 		public static bool EqualityOperator(object lhs, object rhs) =>
 			IsNumber(lhs) && IsNumber(rhs) ? Convert.ToDouble(lhs) == Convert.ToDouble(rhs) : Equals(lhs, rhs);
 
-		public static object Coerce(object value, Type toType) =>
-			value == null || toType.IsInstanceOfType(value) ? value : toType == typeof(string) ? value.ToString() : Convert.ChangeType(value, toType);
-
 		public static int UnboxInt32(object value) => Convert.ToInt32(value);
 
 		static bool IsNumber(object o) => o is int || o is long || o is float || o is double || o is short || o is byte || o is decimal;
