@@ -8,18 +8,18 @@ public class hobe : MonoBehaviour
 	// Update is called once per frame
 	public  virtual   void  Update ()
 	{
-		var rayss = new RaycastHit();
+		var rayHit = new RaycastHit();
 		// The ray is built once per frame from the mouse position, not from each touch's own
 		// position.
 		var ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 		
 		foreach (Touch touch in Input.touches)
 		{
-			if(Physics.Raycast(ray,out rayss))
+			if(Physics.Raycast(ray,out rayHit))
 			{
 				if (touch.phase == TouchPhase.Began)
 				{
-					beingMoved = rayss.collider.transform;
+					beingMoved = rayHit.collider.transform;
 					
 					
 				}
@@ -28,7 +28,7 @@ public class hobe : MonoBehaviour
 					 // The dragged object is placed 9 units in front of the camera, so its depth
 					 // snaps to that plane.
 					 beingMoved.position = Camera.main.ScreenToWorldPoint(new Vector3 (touch.position.x, touch.position.y, 9f));
-											if(rayss.collider.gameObject.tag == "plank")Debug.Log("TOUCHED");
+											if(rayHit.collider.gameObject.tag == "plank")Debug.Log("TOUCHED");
 				}
 			}
 		}

@@ -55,9 +55,9 @@ public class levelLockUnlock : UnityEngine.MonoBehaviour
 			// returns null and the renderer access throws.
 			for (int j = 0; j < 3; j++)
 			{
-				string lhs = Boo.Lang.Runtime.RuntimeServices.op_Addition("pointstar", j);
-				string text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(levelShow, "/"), lhs);
-				levelObject0 = UnityEngine.GameObject.Find(text);
+				string starName = Boo.Lang.Runtime.RuntimeServices.op_Addition("pointstar", j);
+				string starPath = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(levelShow, "/"), starName);
+				levelObject0 = UnityEngine.GameObject.Find(starPath);
 				levelObject0.renderer.enabled = false;
 			}
 		}
@@ -74,15 +74,15 @@ public class levelLockUnlock : UnityEngine.MonoBehaviour
 			{
 				levelShow = Boo.Lang.Runtime.RuntimeServices.op_Addition("level", i);
 				lockShow = Boo.Lang.Runtime.RuntimeServices.op_Addition("lock", i);
-				string name = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(levelShow, "/"), lockShow);
-				levelObject0 = UnityEngine.GameObject.Find(name);
+				string lockPath = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(levelShow, "/"), lockShow);
+				levelObject0 = UnityEngine.GameObject.Find(lockPath);
 			}
 			else
 			{
 				levelShow = Boo.Lang.Runtime.RuntimeServices.op_Addition("level", i);
 				lockShow = Boo.Lang.Runtime.RuntimeServices.op_Addition("lock", i);
-				string name = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(levelShow, "/"), lockShow);
-				levelObject0 = UnityEngine.GameObject.Find(name);
+				string lockPath = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(levelShow, "/"), lockShow);
+				levelObject0 = UnityEngine.GameObject.Find(lockPath);
 				// Unlocked levels lose their lock child; Destroy takes effect at the end of the
 				// frame.
 				UnityEngine.Object.Destroy(levelObject0);
@@ -93,14 +93,14 @@ public class levelLockUnlock : UnityEngine.MonoBehaviour
 			levelShow = Boo.Lang.Runtime.RuntimeServices.op_Addition("level", i);
 			if (!Boo.Lang.Runtime.RuntimeServices.EqualityOperator(mainController.starCollected[i], 0))
 			{
-				int num = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(mainController.starCollected[i]);
+				int stars = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(mainController.starCollected[i]);
 				// Lights the first n stars, e.g. 2 earned stars show pointstar0 and pointstar1.
-				for (int k = 0; k < num; k++)
+				for (int k = 0; k < stars; k++)
 				{
-					string lhs = Boo.Lang.Runtime.RuntimeServices.op_Addition("pointstar", k);
-					string text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(levelShow, "/"), lhs);
-					UnityEngine.MonoBehaviour.print(text);
-					levelObject0 = UnityEngine.GameObject.Find(text);
+					string starName = Boo.Lang.Runtime.RuntimeServices.op_Addition("pointstar", k);
+					string starPath = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(levelShow, "/"), starName);
+					UnityEngine.MonoBehaviour.print(starPath);
+					levelObject0 = UnityEngine.GameObject.Find(starPath);
 					levelObject0.renderer.enabled = true;
 				}
 			}

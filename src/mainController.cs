@@ -169,10 +169,10 @@ public class mainController : UnityEngine.MonoBehaviour
 		for (int i = 0; i < 60; i++)
 		{
 			levelNow = Boo.Lang.Runtime.RuntimeServices.op_Addition("Level", i);
-			string @string = UnityEngine.PlayerPrefs.GetString((string)levelNow);
+			string savedUnlock = UnityEngine.PlayerPrefs.GetString((string)levelNow);
 			// Unlock flags compare against lowercase "true", unlike the capitalised music and
 			// sound values.
-			if (@string == "true")
+			if (savedUnlock == "true")
 			{
 				levelUnlocked[i] = true;
 			}
@@ -190,11 +190,11 @@ public class mainController : UnityEngine.MonoBehaviour
 		for (int k = 0; k < 60; k++)
 		{
 			string key = Boo.Lang.Runtime.RuntimeServices.op_Addition("scoreLevel", k);
-			int @int = UnityEngine.PlayerPrefs.GetInt(key);
-			scoreArray[k] = @int;
+			int score = UnityEngine.PlayerPrefs.GetInt(key);
+			scoreArray[k] = score;
 			// Missing or negative saved scores are written back as 0, so the key exists
 			// afterwards.
-			if (@int <= 0)
+			if (score <= 0)
 			{
 				scoreArray[k] = 0;
 				UnityEngine.PlayerPrefs.SetInt(key, 0);
@@ -203,8 +203,8 @@ public class mainController : UnityEngine.MonoBehaviour
 		for (int l = 0; l < 60; l++)
 		{
 			string key = Boo.Lang.Runtime.RuntimeServices.op_Addition("LevelStar", l);
-			int int2 = UnityEngine.PlayerPrefs.GetInt(key);
-			starCollected[l] = int2;
+			int stars = UnityEngine.PlayerPrefs.GetInt(key);
+			starCollected[l] = stars;
 		}
 		levelUnlocked[0] = true;
 		// All four indicator objects must exist in the scene; a failed Find gives null and the
@@ -239,28 +239,28 @@ public class mainController : UnityEngine.MonoBehaviour
 
 	public virtual void Update()
 	{
-		string @string = UnityEngine.PlayerPrefs.GetString("music");
-		UnityEngine.GameObject gameObject = UnityEngine.GameObject.Find("BGSound");
+		string music = UnityEngine.PlayerPrefs.GetString("music");
+		UnityEngine.GameObject bgSound = UnityEngine.GameObject.Find("BGSound");
 		// Runs every frame, so "False" keeps the background music paused for as long as it is
 		// saved.
-		if (@string == "False")
+		if (music == "False")
 		{
-			gameObject.audio.Pause();
+			bgSound.audio.Pause();
 			isPause = true;
 		}
-		if (@string == "False")
+		if (music == "False")
 		{
-			gameObject.audio.playOnAwake = false;
-			gameObject.audio.Pause();
+			bgSound.audio.playOnAwake = false;
+			bgSound.audio.Pause();
 		}
 		// BGMusicPlay is a one-shot request set elsewhere; clearing it keeps Play from restarting
 		// the track every frame.
-		if (@string == "True" && BGMusicPlay)
+		if (music == "True" && BGMusicPlay)
 		{
 			BGMusicPlay = false;
-			gameObject.audio.playOnAwake = true;
-			gameObject.audio.loop = true;
-			gameObject.audio.Play();
+			bgSound.audio.playOnAwake = true;
+			bgSound.audio.loop = true;
+			bgSound.audio.Play();
 		}
 	}
 }

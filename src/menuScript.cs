@@ -237,8 +237,8 @@ public class menuScript : MonoBehaviour {
 				if(hit.collider.tag=="levels1") {
 					// Takes the first object tagged "levels1" and makes it visible, unlike the
 					// other branches, which hide the tapped sprite.
-					GameObject Objects = GameObject.FindWithTag("levels1");
-					Objects.renderer.enabled=true;
+					GameObject levels1Object = GameObject.FindWithTag("levels1");
+					levels1Object.renderer.enabled=true;
 					arrowGlowObject = GameObject.Find("arrowGlow");
 					arrowGlowObject.renderer.enabled =true;
 					playSound((string)sndPlay,false);
@@ -623,14 +623,14 @@ public class menuScript : MonoBehaviour {
 					audio.PlayOneShot(unLockSound);
 					
 					
-					var mmusic = PlayerPrefs.GetString("sound");
-					if (mmusic == "True") {
+					var sound = PlayerPrefs.GetString("sound");
+					if (sound == "True") {
 						soundOBJON = GameObject.Find ("SoundYes");
 						soundOBJON.renderer.enabled=false;
 						soundOBJON = GameObject.Find("SoundNo");
 						soundOBJON.renderer.enabled =true;
 						PlayerPrefs.SetString("sound","False");
-					} else if (mmusic != "True") {
+					} else if (sound != "True") {
 						soundOBJON = GameObject.Find ("SoundNo");
 						soundOBJON.renderer.enabled=false;
 						soundOBJON = GameObject.Find("SoundYes");
@@ -642,12 +642,12 @@ public class menuScript : MonoBehaviour {
 				if (hit.collider.tag == "Music") {
 					
 					audio.PlayOneShot(unLockSound);
-					var eee = PlayerPrefs.GetString("music");
+					var music = PlayerPrefs.GetString("music");
 					
 					// Music is toggled the same way as sound and shows the matching Yes/No sprites
 					// and shadows. Both branches set BGMusicPlay to true; only the off branch
 					// clears musicManager.go.
-					if (eee == "True") {
+					if (music == "True") {
 						
 						musicOBJON = GameObject.Find ("MusicYes");
 						musicOBJON.renderer.enabled=false;
@@ -665,7 +665,7 @@ public class menuScript : MonoBehaviour {
 						musicManager.go = null;
 						mainController.BGMusicPlay =true;
 						
-					} else if (eee != "True") {
+					} else if (music != "True") {
 						musicOBJON = GameObject.Find ("MusicNo");
 						musicOBJON.renderer.enabled=false;
 						

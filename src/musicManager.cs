@@ -25,9 +25,9 @@ public class musicManager : UnityEngine.MonoBehaviour
 	
 	public virtual void Update()
 	{
-        string str = UnityEngine.PlayerPrefs.GetString("music");
-        UnityEngine.MonoBehaviour.print(Boo.Lang.Runtime.RuntimeServices.op_Addition("LKJKLJKLJKLJ :", str));
-        if (str == "False")
+        string music = UnityEngine.PlayerPrefs.GetString("music");
+        UnityEngine.MonoBehaviour.print(Boo.Lang.Runtime.RuntimeServices.op_Addition("LKJKLJKLJKLJ :", music));
+        if (music == "False")
         {
         }
     }

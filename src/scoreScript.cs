@@ -86,21 +86,21 @@ public class scoreScript : MonoBehaviour
 		public void Update()
 		{
 			if (mainController.showScore) {
-				int defaultScore = 0;
+				int storedScore = 0;
 				// The score is stored under "scoreLevel" plus levelNumber minus 1, and in the
 				// scoreArray slot with that index. Level 1 and below use "scoreLevel0" and slot 0.
 				if (mainController.levelNumber > 1) {
 					int prevLevelCount = mainController.levelNumber - 1;
 					string prevLevelKey = "scoreLevel" + prevLevelCount;
-					defaultScore = PlayerPrefs.GetInt(prevLevelKey);
+					storedScore = PlayerPrefs.GetInt(prevLevelKey);
 					mainController.totalScore = mainController.tapScore;
-					print("Previoous Score : " + defaultScore + " Last Level Score : " + mainController.tapScore);
+					print("Previoous Score : " + storedScore + " Last Level Score : " + mainController.tapScore);
 					mainController.scoreArray[prevLevelCount] = mainController.totalScore;
 					currentLevel = "scoreLevel" + prevLevelCount;
 					PlayerPrefs.SetInt((string) currentLevel, mainController.totalScore);
 				}
 				else {
-					defaultScore = PlayerPrefs.GetInt("scoreLevel0");
+					storedScore = PlayerPrefs.GetInt("scoreLevel0");
 					mainController.totalScore = mainController.tapScore;
 					mainController.showScore = false;
 					mainController.scoreArray[0] = mainController.totalScore;
@@ -111,9 +111,9 @@ public class scoreScript : MonoBehaviour
 				// The running total swaps this level's stored score for the new one. For example,
 				// 5000 total with an old 1200 and a new 1500 gives 5300, so a replay is not
 				// counted twice.
-				mainController.mode1TotalScore = this.prevLevelScore - defaultScore + mainController.tapScore;
+				mainController.mode1TotalScore = this.prevLevelScore - storedScore + mainController.tapScore;
 				PlayerPrefs.SetInt("mode1Score", mainController.mode1TotalScore);
-				int newPrevLevelScore = this.prevLevelScore - defaultScore + mainController.tapScore;
+				int newPrevLevelScore = this.prevLevelScore - storedScore + mainController.tapScore;
 				mainController.totalScore = newPrevLevelScore;
 				print("Main controller Total Score ...." + newPrevLevelScore);
 				mainController.showScore = false;

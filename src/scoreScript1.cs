@@ -28,23 +28,23 @@ public  int previousScore;
 		ScoreBoard.enabled=true;
 		}  
 
-    int a1 = 0;
+    int prevLevel = 0;
     if(mainController.showScore)
     {
-      var temp=0;
+      var prevScore=0;
 	   
 	   // The total is cumulative: the saved score of the previous level plus this level's taps.
 	   // Level 1 has no previous key, so taps alone count.
 	   if(mainController.levelNumber >1)
 
 			{													
-	           a1 = mainController.levelNumber - 1;
+	           prevLevel = mainController.levelNumber - 1;
 			  
-			   var levels="scoreLevel"+a1;
+			   var prevLevelKey="scoreLevel"+prevLevel;
 			 
-	         temp=PlayerPrefs.GetInt(levels);
+	         prevScore=PlayerPrefs.GetInt(prevLevelKey);
 			 
-		     mainController.totalScore=temp + mainController.tapScore;
+		     mainController.totalScore=prevScore + mainController.tapScore;
 		     }
 		    
 			else
@@ -53,11 +53,11 @@ public  int previousScore;
 				 mainController.showScore=false;
 			        }
 			    
-          var level3="scoreLevel" + mainController.levelNumber;
-          PlayerPrefs.SetInt(level3,mainController.totalScore); 
+          var levelKey="scoreLevel" + mainController.levelNumber;
+          PlayerPrefs.SetInt(levelKey,mainController.totalScore); 
 		  
-			// a1 stays 0 on level 1, so slot 0 holds level 1 and slot n-1 holds level n.
-			mainController.scoreArray[(a1)]= mainController.totalScore;
+			// prevLevel stays 0 on level 1, so slot 0 holds level 1 and slot n-1 holds level n.
+			mainController.scoreArray[(prevLevel)]= mainController.totalScore;
 			print(mainController.scoreArray);
 		  
 		    ScoreBoard.text = "" + mainController.totalScore; 
@@ -77,20 +77,20 @@ public  int previousScore;
 		   	  if(mainController.levelNumber >1)
 
 			     {									
-			       var a2 = mainController.levelNumber-1;
-			       var levels1="scoreLevel"+a2;
+			       var levelBefore = mainController.levelNumber-1;
+			       var prevLevelKey="scoreLevel"+levelBefore;
 			   
-	               var temp=PlayerPrefs.GetInt(levels1);
-				   print("Previous Level Score : " + temp);
-		           mainController.totalScore=temp;
+	               var prevScore=PlayerPrefs.GetInt(prevLevelKey);
+				   print("Previous Level Score : " + prevScore);
+		           mainController.totalScore=prevScore;
 		           }
 		    
 			   else
 		            { mainController.totalScore= 0;
 			           }
 	 		     
-			    var level4="scoreLevel" + mainController.levelNumber;
-          PlayerPrefs.SetInt(level4,mainController.totalScore); 
+			    var levelKey="scoreLevel" + mainController.levelNumber;
+          PlayerPrefs.SetInt(levelKey,mainController.totalScore); 
 		  
 			mainController.scoreArray[(mainController.levelNumber-1)]= mainController.totalScore;
 			print(mainController.scoreArray);

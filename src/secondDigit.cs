@@ -10,9 +10,9 @@ public class secondDigit : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 	  
-	  var thirdFloor = GameObject.Find("secondDigit"); 
+	  var digitObject = GameObject.Find("secondDigit"); 
       // Mirrors the static rollingScore digit onto the object named "secondDigit" every frame.
-      thirdFloor.GetComponent<TextMesh>().text = "" + rollingScore.secondDigit ;
+      digitObject.GetComponent<TextMesh>().text = "" + rollingScore.secondDigit ;
       	
 	}
 }

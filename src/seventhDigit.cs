@@ -4,9 +4,9 @@ public class seventhDigit : MonoBehaviour {
 
 	// Update is called once per frame
 	void Update () {
-	    var thirdFloor = GameObject.Find("seventhDigit"); 
+	    var digitObject = GameObject.Find("seventhDigit"); 
       // Copies rollingScore.seventhDigit into the "seventhDigit" text mesh each frame.
-      thirdFloor.GetComponent<TextMesh>().text = "" + rollingScore.seventhDigit ;
+      digitObject.GetComponent<TextMesh>().text = "" + rollingScore.seventhDigit ;
       
 	}
 }

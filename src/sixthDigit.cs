@@ -9,9 +9,9 @@ public class sixthDigit : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-	  var thirdFloor = GameObject.Find("sixthDigit"); 
+	  var digitObject = GameObject.Find("sixthDigit"); 
       // Copies rollingScore.sixthDigit into the "sixthDigit" text mesh every frame.
-      thirdFloor.GetComponent<TextMesh>().text = "" + rollingScore.sixthDigit ;
+      digitObject.GetComponent<TextMesh>().text = "" + rollingScore.sixthDigit ;
       	
 	}
 }

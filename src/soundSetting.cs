@@ -8,9 +8,9 @@ public class soundSetting : MonoBehaviour {
 	  // overwritten.
 	  PlayerPrefs.SetString("music","True");
 	   PlayerPrefs.SetString("sound","True");
-	    var k= PlayerPrefs.GetString("music");
+	    var music= PlayerPrefs.GetString("music");
 		
-		print("Music>>>>>>>>>>>>>>>>>>> : " + k);
+		print("Music>>>>>>>>>>>>>>>>>>> : " + music);
 	    
 	
 	}

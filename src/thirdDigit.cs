@@ -9,8 +9,8 @@ public class thirdDigit : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-	  var thirdFloor = GameObject.Find("thirdDigit"); 
-      thirdFloor.GetComponent<TextMesh>().text = "" + rollingScore.thirdDigit ;
+	  var digitObject = GameObject.Find("thirdDigit"); 
+      digitObject.GetComponent<TextMesh>().text = "" + rollingScore.thirdDigit ;
       	
 	}
 }
