@@ -2,8 +2,8 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// One test a job of the game, as a player would do it.
-public class JobTests : Play
+// One test for each thing the game does, played as a player would.
+public class FeatureTests : Play
 {
 	[Theory]
 	[InlineData("menu", "play", "stages", "playGlow")]
