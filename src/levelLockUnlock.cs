@@ -50,13 +50,13 @@ public class levelLockUnlock : UnityEngine.MonoBehaviour
 		}
 		for (int i = iStart; i < iEnd; i++)
 		{
-			levelShow = Boo.Lang.Runtime.RuntimeServices.op_Addition("level", i);
+			levelShow = "level" + i;
 			// Every level object needs children pointstar0 to pointstar2; if one is missing, Find
 			// returns null and the renderer access throws.
 			for (int j = 0; j < 3; j++)
 			{
-				string starName = Boo.Lang.Runtime.RuntimeServices.op_Addition("pointstar", j);
-				string starPath = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(levelShow, "/"), starName);
+				string starName = "pointstar" + j;
+				string starPath = levelShow + "/" + starName;
 				levelObject0 = UnityEngine.GameObject.Find(starPath);
 				levelObject0.renderer.enabled = false;
 			}
@@ -72,16 +72,16 @@ public class levelLockUnlock : UnityEngine.MonoBehaviour
 		{
 			if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(mainController.levelUnlocked[i], false))
 			{
-				levelShow = Boo.Lang.Runtime.RuntimeServices.op_Addition("level", i);
-				lockShow = Boo.Lang.Runtime.RuntimeServices.op_Addition("lock", i);
-				string lockPath = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(levelShow, "/"), lockShow);
+				levelShow = "level" + i;
+				lockShow = "lock" + i;
+				string lockPath = levelShow + "/" + lockShow;
 				levelObject0 = UnityEngine.GameObject.Find(lockPath);
 			}
 			else
 			{
-				levelShow = Boo.Lang.Runtime.RuntimeServices.op_Addition("level", i);
-				lockShow = Boo.Lang.Runtime.RuntimeServices.op_Addition("lock", i);
-				string lockPath = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(levelShow, "/"), lockShow);
+				levelShow = "level" + i;
+				lockShow = "lock" + i;
+				string lockPath = levelShow + "/" + lockShow;
 				levelObject0 = UnityEngine.GameObject.Find(lockPath);
 				// Unlocked levels lose their lock child; Destroy takes effect at the end of the
 				// frame.
@@ -90,15 +90,15 @@ public class levelLockUnlock : UnityEngine.MonoBehaviour
 		}
 		for (int i = iStart; i < iEnd; i++)
 		{
-			levelShow = Boo.Lang.Runtime.RuntimeServices.op_Addition("level", i);
+			levelShow = "level" + i;
 			if (!Boo.Lang.Runtime.RuntimeServices.EqualityOperator(mainController.starCollected[i], 0))
 			{
 				int stars = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(mainController.starCollected[i]);
 				// Lights the first n stars, e.g. 2 earned stars show pointstar0 and pointstar1.
 				for (int k = 0; k < stars; k++)
 				{
-					string starName = Boo.Lang.Runtime.RuntimeServices.op_Addition("pointstar", k);
-					string starPath = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(levelShow, "/"), starName);
+					string starName = "pointstar" + k;
+					string starPath = levelShow + "/" + starName;
 					UnityEngine.MonoBehaviour.print(starPath);
 					levelObject0 = UnityEngine.GameObject.Find(starPath);
 					levelObject0.renderer.enabled = true;

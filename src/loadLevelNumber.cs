@@ -18,10 +18,10 @@ public class loadLevelNumber : UnityEngine.MonoBehaviour
 	{
 		isMusicOn = UnityEngine.GameObject.Find("BGSound");
 		isMusicOn.audio.Stop();
-		UnityEngine.MonoBehaviour.print(Boo.Lang.Runtime.RuntimeServices.op_Addition("BGSOUND ................................ ", isMusicOn));
+		UnityEngine.MonoBehaviour.print("BGSOUND ................................ " + isMusicOn);
 		mainController.levelNumber = levelNum;
 		levelPlayed = true;
-		UnityEngine.MonoBehaviour.print(Boo.Lang.Runtime.RuntimeServices.op_Addition("level Number ................", mainController.levelNumber));
+		UnityEngine.MonoBehaviour.print("level Number ................" + mainController.levelNumber);
 	}
 
 	public virtual void Update()

@@ -168,7 +168,7 @@ public class mainController : UnityEngine.MonoBehaviour
 	{
 		for (int i = 0; i < 60; i++)
 		{
-			levelNow = Boo.Lang.Runtime.RuntimeServices.op_Addition("Level", i);
+			levelNow = "Level" + i;
 			string savedUnlock = UnityEngine.PlayerPrefs.GetString((string)levelNow);
 			// Unlock flags compare against lowercase "true", unlike the capitalised music and
 			// sound values.
@@ -184,12 +184,12 @@ public class mainController : UnityEngine.MonoBehaviour
 		// Levels 0 to 20 are always unlocked, whatever was saved.
 		for (int j = 0; j < 21; j++)
 		{
-			levelNow = Boo.Lang.Runtime.RuntimeServices.op_Addition("Level", j);
+			levelNow = "Level" + j;
 			levelUnlocked[j] = true;
 		}
 		for (int k = 0; k < 60; k++)
 		{
-			string key = Boo.Lang.Runtime.RuntimeServices.op_Addition("scoreLevel", k);
+			string key = "scoreLevel" + k;
 			int score = UnityEngine.PlayerPrefs.GetInt(key);
 			scoreArray[k] = score;
 			// Missing or negative saved scores are written back as 0, so the key exists
@@ -202,7 +202,7 @@ public class mainController : UnityEngine.MonoBehaviour
 		}
 		for (int l = 0; l < 60; l++)
 		{
-			string key = Boo.Lang.Runtime.RuntimeServices.op_Addition("LevelStar", l);
+			string key = "LevelStar" + l;
 			int stars = UnityEngine.PlayerPrefs.GetInt(key);
 			starCollected[l] = stars;
 		}

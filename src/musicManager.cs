@@ -26,7 +26,7 @@ public class musicManager : UnityEngine.MonoBehaviour
 	public virtual void Update()
 	{
         string music = UnityEngine.PlayerPrefs.GetString("music");
-        UnityEngine.MonoBehaviour.print(Boo.Lang.Runtime.RuntimeServices.op_Addition("LKJKLJKLJKLJ :", music));
+        UnityEngine.MonoBehaviour.print("LKJKLJKLJKLJ :" + music);
         if (music == "False")
         {
         }

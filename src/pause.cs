@@ -38,14 +38,14 @@ public class pause : UnityEngine.MonoBehaviour
 				UnityEngine.Ray ray = UnityEngine.Camera.main.ScreenPointToRay(UnityEngine.Input.mousePosition);
 				if (UnityEngine.Physics.Raycast(ray, out raycastHit))
 				{
-					UnityEngine.MonoBehaviour.print(Boo.Lang.Runtime.RuntimeServices.op_Addition("pause Main Controller : ", mainController.isPausePressed));
+					UnityEngine.MonoBehaviour.print("pause Main Controller : " + mainController.isPausePressed);
 					if (raycastHit.collider.tag == "Paused" && !mainController.isPausePressed)
 					{
 						raycastHit.collider.renderer.enabled = false;
 						PauseGlowObject = UnityEngine.GameObject.Find("PauseGlow");
 						PauseGlowObject.renderer.enabled = (true);
 						PlaySound();
-						UnityEngine.MonoBehaviour.print(Boo.Lang.Runtime.RuntimeServices.op_Addition("pause Main Controller : ", mainController.isPausePressed));
+						UnityEngine.MonoBehaviour.print("pause Main Controller : " + mainController.isPausePressed);
 						paused = true;
 						mainController.isPause = true;
 						// Setting this stops the reset above from undoing the freeze.

@@ -23,8 +23,6 @@ namespace Boo.Lang.Runtime
 {
 	public static class RuntimeServices
 	{
-		public static string op_Addition(object lhs, object rhs) => string.Concat(lhs, rhs);
-
 		// Equal values; numbers are compared by value, whatever their type.
 		public static bool EqualityOperator(object lhs, object rhs) =>
 			IsNumber(lhs) && IsNumber(rhs) ? Convert.ToDouble(lhs) == Convert.ToDouble(rhs) : Equals(lhs, rhs);
